@@ -33,7 +33,7 @@ namespace BlackLight
 
                 string chartValues = ChartOptionsArray[4];
 
-                string seriesLength = chartRenderKind.Split('µ').Count().ToString();
+                int seriesLength = chartRenderKind.Split('µ').Count();
 
                 if (chartOptions.Split('µ')[1] != "")
                 {
@@ -54,7 +54,7 @@ namespace BlackLight
 
                     chart1.AxesY.Add(ax);
                 }
-                for (int i = 0; i < (Convert.ToInt32(seriesLength)-1); i++)
+                for (int i = 0; i < (seriesLength-1); i++)
                 {
 
                     DataSeries d1 = new DataSeries();
@@ -99,11 +99,11 @@ namespace BlackLight
 
                     d1.LegendText = chartSeriesNames.Split('µ')[i];
 
-                    string PointsLength = chartValues.Split('µ').Count().ToString();
+                    int PointsLength = chartValues.Split('µ').Count();
 
                     int j = 0;
 
-                    if (Convert.ToInt32(seriesLength) - 1 >= 2)
+                    if (seriesLength - 1 >= 2)
                     {
 
                         string PointsGroup = chartValues.Split('µ')[i];
@@ -126,10 +126,10 @@ namespace BlackLight
                         chart1.Series.Add(d1);
                     }
 
-                    if (Convert.ToInt32(seriesLength) - 1 < 2)
+                    if (seriesLength - 1 < 2)
                     {
 
-                        for (int k = 0; k < Convert.ToInt32(PointsLength); k++)
+                        for (int k = 0; k < PointsLength; k++)
                         {
 
                             string PointsGroup = chartValues.Split('µ')[k];
